@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace ValidadorDeSalidaPrirenix.DBJson
+{
+    public class ModelPensiones
+    {
+        public List<string> pensiones { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ValidadorDeSalidaPrirenix.DBJson
+{
+    public class ModelRequestValidarSalida
+    {
+        public string status { get; set; }
+        public string description { get; set; }
+    }
+}

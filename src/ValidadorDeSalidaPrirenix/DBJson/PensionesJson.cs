@@ -1,0 +1,25 @@
+using System;
+using System.IO;
+using Newtonsoft.Json;
+
+namespace ValidadorDeSalidaPrirenix.DBJson
+{
+    public class PensionesJson
+    {
+        public ModelPensiones getData(String path)
+        {
+            if (System.IO.File.Exists(path))
+            {
+                StreamReader reader = new StreamReader(path);
+                string data = reader.ReadToEnd();
+                reader.Close();
+                ModelPensiones arrData = JsonConvert.DeserializeObject<ModelPensiones>(data);
+                return arrData;
+            }
+            else
+            {
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace ValidadorDeSalidaPrirenix {
+    using System;
+    using System.Windows.Forms;
+
+    internal static class Program {
+        [STAThread]
+        static void Main() {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form1()); 
+        }
+    }
+}
