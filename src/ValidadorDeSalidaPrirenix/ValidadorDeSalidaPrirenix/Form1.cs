@@ -99,12 +99,12 @@ namespace ValidadorDeSalidaPrirenix
                 int contPensiones = mPen.contPensiones();
                 if (contPensiones > 0)
                 {
-                    pbBDLocal.Image = Image.FromFile("images\\database.png");
+                    pbBDLocal.Image = Image.FromFile(Path.Combine("images", "database.png"));
                     lblCantidadPensiones.Text = "Cantidad de pensiones: "+contPensiones;
                 }
                 else
                 {
-                    pbBDLocal.Image = Image.FromFile("images\\update.png");
+                    pbBDLocal.Image = Image.FromFile(Path.Combine("images", "update.png"));
                 }
 
                 if (chbUsarServidorWeb.Checked)
@@ -139,6 +139,7 @@ namespace ValidadorDeSalidaPrirenix
             {
                 if (lblCodigoValido.Visible)
                 {
+                    Application.DoEvents();
                     System.Threading.Thread.Sleep(3500);
                     lblCodigoValido.Visible = false;
                     lblCodigoDeBarrasPagado.Visible = false;
@@ -505,7 +506,7 @@ namespace ValidadorDeSalidaPrirenix
                     string contentFile = "";
                     if (folderBrowser.ShowDialog() == DialogResult.OK)
                     {
-                        contentFile = folderBrowser.SelectedPath + "\\" + dic["nombre"];
+                        contentFile = Path.Combine(folderBrowser.SelectedPath, dic["nombre"]);
                         File.Move(dic["ruta"], contentFile);
                     }
                     MessageBox.Show("Archivo CSV creado en: \n" + contentFile, "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -705,7 +706,7 @@ namespace ValidadorDeSalidaPrirenix
                     string contentFilePath = "";
                     if (folderBrowser.ShowDialog() == DialogResult.OK)
                     {
-                        contentFilePath = folderBrowser.SelectedPath + "\\" + contentFileName;
+                        contentFilePath = Path.Combine(folderBrowser.SelectedPath, contentFileName);
                         using (FileStream fsAppend = File.Create(contentFileName))
                         {
                             byte[] data = new UTF8Encoding(true).GetBytes(contentFile);
@@ -825,7 +826,7 @@ namespace ValidadorDeSalidaPrirenix
                     string contentFilePath = "";
                     if (folderBrowser.ShowDialog() == DialogResult.OK)
                     {
-                        contentFilePath = folderBrowser.SelectedPath + "\\" + contentFileName;
+                        contentFilePath = Path.Combine(folderBrowser.SelectedPath, contentFileName);
                         using (FileStream fsAppend = File.Create(contentFileName))
                         {
                             byte[] data = new UTF8Encoding(true).GetBytes(contentFile);
@@ -1360,7 +1361,7 @@ namespace ValidadorDeSalidaPrirenix
                         }
                     }
                 }
-                else if (minTranscurridos < 2 && mBol.boleto[0].estado == "afuera")
+                else if (minTranscurridos < 2 || mBol.boleto[0].estado != "afuera")
                 {
                     lanzarRelevador();
                     if (bol.boletoLeido(boleto))
@@ -1625,7 +1626,7 @@ namespace ValidadorDeSalidaPrirenix
         {
             mPen.guardarPensiones(info);
 
-            pbBDLocal.Image = Image.FromFile("images\\database.png");
+            pbBDLocal.Image = Image.FromFile(Path.Combine("images", "database.png"));
             int contPensiones = mPen.contPensiones();
             if (contPensiones > 0)
             {

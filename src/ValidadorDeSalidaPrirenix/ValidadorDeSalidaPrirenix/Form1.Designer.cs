@@ -646,7 +646,7 @@ namespace ValidadorDeSalidaPrirenix
             this.chbRegMovPensiones.Text = "Registrar movimientos de las pensiones";
             this.chbRegMovPensiones.UseVisualStyleBackColor = true;
             this.chbRegMovPensiones.Visible = false;
-            this.chbRegMovPensiones.Click += new System.EventHandler(this.chbRegMovPensiones_Click);
+            this.chbRegMovPensiones.Click += new System.EventHandler(this.chbRegMovPensiones_CheckedChanged);
             // 
             // chbUsarServidorWeb
             // 
@@ -701,7 +701,7 @@ namespace ValidadorDeSalidaPrirenix
             this.chbValidarEspacios.Text = "Validar espacios";
             this.chbValidarEspacios.UseVisualStyleBackColor = true;
             this.chbValidarEspacios.Visible = false;
-            this.chbValidarEspacios.CheckedChanged += new System.EventHandler(this.chbValidarEspacios_CheckedChanged);
+            this.chbValidarEspacios.Click += new System.EventHandler(this.chbRegMovPensiones_Click);
             // 
             // btnConexionWeb
             // 
@@ -899,6 +899,7 @@ namespace ValidadorDeSalidaPrirenix
             // 
             this.dtpHasta.Cursor = System.Windows.Forms.Cursors.Hand;
             this.dtpHasta.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtpHasta.CustomFormat = "dd/MM/yyyy";
             this.dtpHasta.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpHasta.Location = new System.Drawing.Point(133, 371);
             this.dtpHasta.Name = "dtpHasta";
@@ -909,6 +910,7 @@ namespace ValidadorDeSalidaPrirenix
             // 
             this.dtpDesde.Cursor = System.Windows.Forms.Cursors.Hand;
             this.dtpDesde.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtpDesde.CustomFormat = "dd/MM/yyyy";
             this.dtpDesde.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpDesde.Location = new System.Drawing.Point(26, 371);
             this.dtpDesde.Name = "dtpDesde";

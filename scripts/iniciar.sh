@@ -1,0 +1,12 @@
+#!/bin/bash
+# Compila el validador, inicia los servicios y abre la ventana desde su carpeta de salida:
+# en el escritorio de $DISPLAY si lo hay, si no bajo Xvfb.
+set -e
+raiz=$(cd "$(dirname "$0")/.." && pwd)
+bash "$raiz/scripts/servicios.sh"
+dotnet build "$raiz/src/ValidadorDeSalidaPrirenix" -nologo -v q
+cd "$raiz/src/ValidadorDeSalidaPrirenix/bin/Debug/net48"
+if [ -z "$DISPLAY" ]; then
+    exec xvfb-run -a env LD_PRELOAD="$raiz/stubs/plc/ioctl.so" mono ValidadorDeSalidaPrirenix.exe
+fi
+LD_PRELOAD="$raiz/stubs/plc/ioctl.so" exec mono ValidadorDeSalidaPrirenix.exe
