@@ -17,7 +17,7 @@ namespace ValidadorDeSalidaPrirenix.Tests
         }
 
         // Código de boleto: la hora del boleto (yyyyMMddHHmm) y su dígito verificador.
-        public static string boleto(DateTime hora)
+        static string boleto(DateTime hora)
         {
             string codigo = hora.ToString("yyyyMMddHHmm");
             int suma = 0;
@@ -179,8 +179,7 @@ namespace ValidadorDeSalidaPrirenix.Tests
         public void exportarMueveElCsvALaCarpetaElegida()
         {
             bol.guardarBoleto("2026010110001", "2026-01-01 10:00:00", "2", "0", "A");
-            string carpeta = Path.Combine(Path.GetTempPath(), "exportar" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(carpeta);
+            string carpeta = Ventana.carpetaNueva();
             using (var v = new Ventana())
             {
                 v.carpeta = carpeta;

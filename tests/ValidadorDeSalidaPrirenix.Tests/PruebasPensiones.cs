@@ -30,13 +30,6 @@ namespace ValidadorDeSalidaPrirenix.Tests
             return archivo;
         }
 
-        static string carpetaNueva()
-        {
-            string carpeta = Path.Combine(Path.GetTempPath(), "exportar" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(carpeta);
-            return carpeta;
-        }
-
         // Lee una pensión en la pestaña Código de barras y devuelve lo que recibió el relevador.
         static string leer(Ventana v, string pension)
         {
@@ -77,7 +70,7 @@ namespace ValidadorDeSalidaPrirenix.Tests
         public void listaLocalCargarExportarYValidar()
         {
             new MethodPensiones().guardarPensiones(new List<string> { "999" });
-            string carpeta = carpetaNueva();
+            string carpeta = Ventana.carpetaNueva();
             using (var v = new Ventana())
             {
                 v.conectarPLC();
@@ -101,7 +94,7 @@ namespace ValidadorDeSalidaPrirenix.Tests
         public void servidorConfiguracionConexionSubirExportarYValidar()
         {
             mSer.guardarInfo(new List<string> { "999" }, servidor);
-            string carpeta = carpetaNueva();
+            string carpeta = Ventana.carpetaNueva();
             using (var v = new Ventana())
             {
                 v.clic("rbServidor");

@@ -31,6 +31,14 @@ namespace ValidadorDeSalidaPrirenix.Tests
             new CapaDatos.DBBoletosLeidos().createTables();
         }
 
+        // Carpeta vacía que la prueba elige en el diálogo de exportar.
+        public static string carpetaNueva()
+        {
+            string carpeta = Path.Combine(Path.GetTempPath(), "exportar" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(carpeta);
+            return carpeta;
+        }
+
         public Ventana()
         {
             timerDialogos.Tick += contestarDialogos;
