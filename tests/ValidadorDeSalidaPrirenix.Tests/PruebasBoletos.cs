@@ -53,9 +53,13 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 Assert.Equal("A", registro.identificador);
                 Assert.Equal(2, new Configuracion().getPulsos());
 
+                // El mensaje se muestra y timerLimpiador lo oculta (puede ocultarlo antes de que leer termine).
+                var mensaje = v.control<Label>("lblCodigoValido");
+                var visible = new System.Collections.Generic.List<bool>();
+                mensaje.VisibleChanged += (s, e) => visible.Add(mensaje.Visible);
                 Assert.Equal("CÓDIGO NO VÁLIDO", leer(v, "ABC"));
-                Assert.True(v.control<Label>("lblCodigoValido").Visible);
-                Assert.True(v.esperar(() => !v.control<Label>("lblCodigoValido").Visible));
+                Assert.True(v.esperar(() => !mensaje.Visible));
+                Assert.Equal(new[] { true, false }, visible);
                 Assert.Empty(v.mensajes);
             }
         }
@@ -82,7 +86,7 @@ namespace ValidadorDeSalidaPrirenix.Tests
 
                 // Dígito verificador.
                 v.clic("chbDigitoVerificador");
-                string otro = boleto(DateTime.Now.AddMinutes(-1));
+                string otro = boleto(DateTime.Now.AddMinutes(-5));
                 string malo = otro.Substring(0, 12) + (otro[12] == '9' ? '0' : (char)(otro[12] + 1));
                 Assert.Equal("DIGITO NO VÁLIDO", leer(v, malo));
                 Assert.Equal("", leer(v, otro));
