@@ -6,7 +6,6 @@ raiz=$(cd "$(dirname "$0")/.." && pwd)
 bash "$raiz/scripts/servicios.sh"
 dotnet build "$raiz/src/ValidadorDeSalidaPrirenix" -nologo -v q
 cd "$raiz/src/ValidadorDeSalidaPrirenix/bin/Debug/net48"
-if [ -z "$DISPLAY" ]; then
-    exec xvfb-run -a env LD_PRELOAD="$raiz/stubs/plc/ioctl.so" mono ValidadorDeSalidaPrirenix.exe
-fi
-LD_PRELOAD="$raiz/stubs/plc/ioctl.so" exec mono ValidadorDeSalidaPrirenix.exe
+xvfb=
+[ -n "$DISPLAY" ] || xvfb="xvfb-run -a"
+exec $xvfb env LD_PRELOAD="$raiz/stubs/plc/ioctl.so" mono ValidadorDeSalidaPrirenix.exe
