@@ -43,21 +43,26 @@ namespace ValidadorDeSalidaPrirenix.Tests
             {
                 v.conectarPLC();
                 long antes = Ventana.posicionLog();
+                Ventana.abiertas.Clear();
                 Assert.Equal("", leer(v, codigo));
                 Assert.Equal("1011", v.recibido(antes, "1011"));
                 v.control<TextBox>("txtCodigoBarras").Text = codigo;
                 v.clic("btnValidarCodigo");
                 var registro = bol.buscarBoleto(codigo).Single();
+                Assert.Empty(Ventana.abiertas);
                 Assert.Equal(2, registro.vecesPasadas);
                 Assert.Equal(0, registro.tiempoExcedido);
                 Assert.Equal("A", registro.identificador);
                 Assert.Equal(2, new Configuracion().getPulsos());
 
-                // El mensaje se muestra y timerLimpiador lo oculta (puede ocultarlo antes de que leer termine).
+                // El mensaje se muestra y timerLimpiador lo oculta 3.5 s después, sin detener la ventana mientras tanto.
                 var mensaje = v.control<Label>("lblCodigoValido");
                 var visible = new System.Collections.Generic.List<bool>();
                 mensaje.VisibleChanged += (s, e) => visible.Add(mensaje.Visible);
+                var reloj = System.Diagnostics.Stopwatch.StartNew();
                 Assert.Equal("CÓDIGO NO VÁLIDO", leer(v, "ABC"));
+                Assert.False(v.esperar(() => !mensaje.Visible, 50));
+                Assert.InRange(reloj.ElapsedMilliseconds, 0, 3000);
                 Assert.True(v.esperar(() => !mensaje.Visible));
                 Assert.Equal(new[] { true, false }, visible);
                 Assert.Empty(v.mensajes);
@@ -167,7 +172,9 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 var desde = v.control<DateTimePicker>("dtpDesde");
                 var hasta = v.control<DateTimePicker>("dtpHasta");
                 desde.Value = hasta.Value = new DateTime(2026, 1, 2);
+                Ventana.abiertas.Clear();
                 v.clic("btnVerReporte");
+                Assert.Empty(Ventana.abiertas);
                 desde.Value = new DateTime(2026, 1, 1);
                 v.clic("btnVerReporte");
                 desde.Value = new DateTime(2026, 1, 3);
@@ -188,7 +195,9 @@ namespace ValidadorDeSalidaPrirenix.Tests
             {
                 v.carpeta = carpeta;
                 v.control<DateTimePicker>("dtpDesde").Value = v.control<DateTimePicker>("dtpHasta").Value = new DateTime(2026, 1, 1);
+                Ventana.abiertas.Clear();
                 v.clic("btnExportar");
+                Assert.Empty(Ventana.abiertas);
                 string csv = Directory.GetFiles(carpeta).Single();
                 Assert.Equal(new[] { "Archivo CSV creado en: \n" + csv }, v.mensajes);
                 Assert.Equal("id,boleto,fechaHora,vecesPasadas,tiempoExcedido,\n1,2026010110001,01/01/2026 10:00:00,2,0,\n", File.ReadAllText(csv));

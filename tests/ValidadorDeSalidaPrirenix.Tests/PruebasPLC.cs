@@ -45,9 +45,11 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 v.conectarPLC();
                 long antes = Ventana.posicionLog();
                 v.enter("txtComando", "ABC");
+                Assert.Equal("ABC", v.control<TextBox>("txtRespuesta").Text);
                 Assert.Equal("ABC", v.recibido(antes, "ABC"));
+                v.control<TextBox>("txtComando").Text = "D";
                 v.clic("btnEnviar");
-                Assert.EndsWith("ABC", v.control<TextBox>("txtRespuesta").Text);
+                Assert.Equal("ABCD", v.control<TextBox>("txtRespuesta").Text);
                 v.clic("btnLimpiar");
                 Assert.Equal("", v.control<TextBox>("txtRespuesta").Text);
             }

@@ -85,8 +85,10 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 Assert.Equal(new[] { "Archivo CSV creado en: \n" + csv }, v.mensajes);
                 Assert.Equal("pensiones,\n'1001',\n'1002',\n", File.ReadAllText(csv));
 
+                Ventana.abiertas.Clear();
                 Assert.Equal("1011", leer(v, "1002"));
                 Assert.Equal("", leer(v, "999"));
+                Assert.Empty(Ventana.abiertas);
             }
         }
 
@@ -149,6 +151,27 @@ namespace ValidadorDeSalidaPrirenix.Tests
             Assert.Equal("afuera", mSer.obtPensiones(servidor).Single(p => p.pension == "1001").estado);
             servidor.validarVehiculoAdentro = false;
             Assert.Equal("valida", mSer.revisarPension("1001", servidor));
+
+            // Cada consulta devuelve su conexión: más lecturas que conexiones en el pool (100).
+            for (int i = 0; i < 101; i++)
+            {
+                Assert.Equal("valida", mSer.revisarPension("1001", servidor));
+                Assert.Equal("no valido", mSer.revisarPension("1009", servidor));
+            }
+        }
+
+        [Fact]
+        public void subirPensionesSinPermisoDeBorrarNoLasDuplica()
+        {
+            mSer.guardarInfo(new List<string> { "1001" }, servidor);
+            using (var con = new MySql.Data.MySqlClient.MySqlConnection("datasource=127.0.0.1;port=3306;username=root;password=;database=pensiones;"))
+            {
+                con.Open();
+                new MySql.Data.MySqlClient.MySqlCommand("CREATE USER IF NOT EXISTS 'capturista'@'%'; GRANT SELECT, INSERT ON pensiones.* TO 'capturista'@'%'", con).ExecuteNonQuery();
+            }
+            var capturista = new ConfiguracionServidor { ipServidor = "127.0.0.1", portServidor = "3306", username = "capturista", password = "" };
+            Assert.False(mSer.guardarInfo(new List<string> { "1001", "1002" }, capturista));
+            Assert.Equal("1", mSer.obtCantPensiones(servidor));
         }
     }
 }

@@ -86,7 +86,7 @@ namespace ValidadorDeSalidaPrirenix.Tests
         public void reglasDeValidarPago()
         {
             string pagadoTarde = boleto("pagado", 60, 20), adentro = boleto("adentro", 5), adentroTarde = boleto("adentro", 30);
-            string recienSalido = boleto("afuera", 60, 30, 1), salido = boleto("afuera", 60, 30, 5);
+            string recienSalido = boleto("afuera", 60, 30, 1), salido = boleto("afuera", 60, 30, 5), pagadoAyer = boleto("pagado", 1500, 1440);
             using (var v = abrir())
             {
                 Assert.Equal("SE HA PASADO DEL TIEMPO DE SALIDA,\nPASAR A CAJA NUEVAMENTE", leer(v, pagadoTarde));
@@ -96,6 +96,13 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 Assert.Matches("^SE HA PASADO DEL TIEMPO DE SALIDA,\nPASAR A CAJA NUEVAMENTE\nTIEMPO: 3[01] mins.$", leer(v, adentroTarde));
                 Assert.Equal("GRACIAS POR SU VISITA!\n1011", leer(v, recienSalido));
                 Assert.Equal("BOLETO AFUERA!\n", leer(v, salido));
+                Assert.Equal("SE HA PASADO DEL TIEMPO DE SALIDA,\nPASAR A CAJA NUEVAMENTE", leer(v, pagadoAyer));
+                Assert.Empty(v.mensajes);
+
+                // Sin respuesta del servidor web se avisa y la barrera no se abre.
+                v.salir("txtIpServidorWeb", "127.0.0.1:18081");
+                Assert.Equal("", leer(v, adentro));
+                Assert.Single(v.mensajes);
             }
         }
 

@@ -25,6 +25,18 @@ namespace ValidadorDeSalidaPrirenix.Tests
         static string puerto = Environment.GetEnvironmentVariable("PLC_PUERTO");
         static string log = Environment.GetEnvironmentVariable("PLC_LOG");
 
+        // Conexiones a boletosleidos.db que se abrieron y no se han cerrado.
+        public static HashSet<object> abiertas = new HashSet<object>();
+
+        static Ventana()
+        {
+            System.Data.SQLite.SQLiteConnection.Changed += (s, e) =>
+            {
+                if (e.EventType == System.Data.SQLite.SQLiteConnectionEventType.Opened) abiertas.Add(s);
+                if (e.EventType == System.Data.SQLite.SQLiteConnectionEventType.Closed) abiertas.Remove(s);
+            };
+        }
+
         public static void baseNueva()
         {
             File.Delete("boletosleidos.db");

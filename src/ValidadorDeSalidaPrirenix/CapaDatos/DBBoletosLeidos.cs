@@ -99,12 +99,14 @@ namespace ValidadorDeSalidaPrirenix.CapaDatos
 
         public int executeNonQuery(string sql)
         {
-            SQLiteConnection cnn = new SQLiteConnection(connection());
-            SQLiteCommand cmd = new SQLiteCommand(cnn);
-            cmd.CommandText = sql;
-            int rows = cmd.ExecuteNonQuery();
-            cnn.Close();
-            return rows;
+            using (SQLiteConnection cnn = connection())
+            {
+                SQLiteCommand cmd = new SQLiteCommand(cnn);
+                cmd.CommandText = sql;
+                int rows = cmd.ExecuteNonQuery();
+                cnn.Close();
+                return rows;
+            }
         }
 
         public int executeNonQuery(string sql, string parametro, object valor)
@@ -120,84 +122,88 @@ namespace ValidadorDeSalidaPrirenix.CapaDatos
 
         public List<ModelConfiguracion> obtDatosConfiguracion(string query)
         {
-            var conn = new SQLiteConnection(connection());
-            List<ModelConfiguracion> datos = new List<ModelConfiguracion>();
+            using (var conn = connection())
+            {
+                List<ModelConfiguracion> datos = new List<ModelConfiguracion>();
 
-            using (var cmd = new SQLiteCommand(query, conn))
-            using (SQLiteDataReader reader = cmd.ExecuteReader())
-            {                
-                if (reader.HasRows)
-                {
-                    
-                    while (reader.Read())
+                using (var cmd = new SQLiteCommand(query, conn))
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
+                {                
+                    if (reader.HasRows)
                     {
-                        datos.Add(new ModelConfiguracion()
+                    
+                        while (reader.Read())
                         {
-                            id = Convert.ToInt32(reader["id"].ToString()),
-                            puertoCOM = reader["puertoCOM"].ToString(),
-                            baudrate = Convert.ToInt32(reader["baudrate"].ToString()),
-                            relevadorUsar = reader["relevadorUsar"].ToString(),
-                            validarBoleto = Convert.ToBoolean(int.Parse(reader["validarBoleto"].ToString())),
-                            tiempoSalida = Convert.ToInt32(reader["tiempoSalida"].ToString()),
-                            modoPagado = Convert.ToBoolean(int.Parse(reader["modoPagado"].ToString())),
-                            inicioAutomatico = Convert.ToBoolean(int.Parse(reader["inicioAutomatico"].ToString())),
-                            activarSonido = Convert.ToBoolean(int.Parse(reader["activarSonido"].ToString())),
-                            generalTipoPension = reader["generalTipoPension"].ToString(),
-                            servidorIpServidor = reader["servidorIpServidor"].ToString(),
-                            servidorPuerto = reader["servidorPuerto"].ToString(),
-                            servidorUsuario = reader["servidorUsuario"].ToString(),
-                            servidorContrasena = reader["servidorContrasena"].ToString(),
-                            validarVahiculoAfuera = Convert.ToBoolean(int.Parse(reader["validarVehiculoAfuera"].ToString())),
-                            pulsos = Convert.ToInt32(reader["pulsos"].ToString()),
-                            digitoVerificador = Convert.ToBoolean(int.Parse(reader["digitoVerificador"].ToString())),
-                            cortesia = Convert.ToBoolean(int.Parse(reader["cortesia"].ToString())),
-                            usarServidorWeb = Convert.ToBoolean(int.Parse(reader["usarServidorWeb"].ToString())),
-                            regMovPensiones = Convert.ToBoolean(int.Parse(reader["regMovPensiones"].ToString())),
-                            validarEspacios = Convert.ToBoolean(int.Parse(reader["validarEspacios"].ToString())),
-                            identificador = reader["identificador"].ToString()
-                        });
+                            datos.Add(new ModelConfiguracion()
+                            {
+                                id = Convert.ToInt32(reader["id"].ToString()),
+                                puertoCOM = reader["puertoCOM"].ToString(),
+                                baudrate = Convert.ToInt32(reader["baudrate"].ToString()),
+                                relevadorUsar = reader["relevadorUsar"].ToString(),
+                                validarBoleto = Convert.ToBoolean(int.Parse(reader["validarBoleto"].ToString())),
+                                tiempoSalida = Convert.ToInt32(reader["tiempoSalida"].ToString()),
+                                modoPagado = Convert.ToBoolean(int.Parse(reader["modoPagado"].ToString())),
+                                inicioAutomatico = Convert.ToBoolean(int.Parse(reader["inicioAutomatico"].ToString())),
+                                activarSonido = Convert.ToBoolean(int.Parse(reader["activarSonido"].ToString())),
+                                generalTipoPension = reader["generalTipoPension"].ToString(),
+                                servidorIpServidor = reader["servidorIpServidor"].ToString(),
+                                servidorPuerto = reader["servidorPuerto"].ToString(),
+                                servidorUsuario = reader["servidorUsuario"].ToString(),
+                                servidorContrasena = reader["servidorContrasena"].ToString(),
+                                validarVahiculoAfuera = Convert.ToBoolean(int.Parse(reader["validarVehiculoAfuera"].ToString())),
+                                pulsos = Convert.ToInt32(reader["pulsos"].ToString()),
+                                digitoVerificador = Convert.ToBoolean(int.Parse(reader["digitoVerificador"].ToString())),
+                                cortesia = Convert.ToBoolean(int.Parse(reader["cortesia"].ToString())),
+                                usarServidorWeb = Convert.ToBoolean(int.Parse(reader["usarServidorWeb"].ToString())),
+                                regMovPensiones = Convert.ToBoolean(int.Parse(reader["regMovPensiones"].ToString())),
+                                validarEspacios = Convert.ToBoolean(int.Parse(reader["validarEspacios"].ToString())),
+                                identificador = reader["identificador"].ToString()
+                            });
+                        }
+
+                        conn.Close();
+                        return datos;
                     }
-
-                    conn.Close();
-                    return datos;
                 }
-            }
 
-            conn.Close();
-            return null;
+                conn.Close();
+                return null;
+            }
         }
 
         public List<ModelBoletos> obtBoletos(string query)
         {
-            var conn = new SQLiteConnection(connection());
-            List<ModelBoletos> datos = new List<ModelBoletos>();
-
-            using (var cmd = new SQLiteCommand(query, conn))
-            using (SQLiteDataReader reader = cmd.ExecuteReader())
+            using (var conn = connection())
             {
-                if (reader.HasRows)
+                List<ModelBoletos> datos = new List<ModelBoletos>();
+
+                using (var cmd = new SQLiteCommand(query, conn))
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
                 {
-
-                    while (reader.Read())
+                    if (reader.HasRows)
                     {
-                        datos.Add(new ModelBoletos()
+
+                        while (reader.Read())
                         {
-                            id = Convert.ToInt32(reader["id"].ToString()),
-                            boleto = reader["boleto"].ToString(),
-                            dateTimeBoleto = DateTime.Parse(reader["dateTimeBoleto"].ToString()),
-                            vecesPasadas = Convert.ToInt32(reader["vecesPasadas"].ToString()),
-                            tiempoExcedido = Convert.ToInt32(reader["tiempoExcedido"].ToString()),
-                            identificador = reader["identificador"].ToString()
-                        });
+                            datos.Add(new ModelBoletos()
+                            {
+                                id = Convert.ToInt32(reader["id"].ToString()),
+                                boleto = reader["boleto"].ToString(),
+                                dateTimeBoleto = DateTime.Parse(reader["dateTimeBoleto"].ToString()),
+                                vecesPasadas = Convert.ToInt32(reader["vecesPasadas"].ToString()),
+                                tiempoExcedido = Convert.ToInt32(reader["tiempoExcedido"].ToString()),
+                                identificador = reader["identificador"].ToString()
+                            });
+                        }
+
+                        conn.Close();
+                        return datos;
                     }
-
-                    conn.Close();
-                    return datos;
                 }
-            }
 
-            conn.Close();
-            return null;
+                conn.Close();
+                return null;
+            }
         }
     }
 }

@@ -31,7 +31,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
 
         public List<ModelBoletos> obtBoletos(string desde, string hasta)
         {
-            SQLiteConnection con = new SQLiteConnection(db.connection());
+            SQLiteConnection con = db.connection();
             List<ModelBoletos> boletos = new List<ModelBoletos>();
             if(desde == hasta)
             {
@@ -80,7 +80,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
 
         public int obtNumBoletosLeidos()
         {
-            SQLiteConnection con = new SQLiteConnection(db.connection());
+            SQLiteConnection con = db.connection();
             int cant = 0;
             using (SQLiteConnection connection = con)
             {
@@ -103,7 +103,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
 
         public int obtNumBoletosLeidos(string desde, string hasta)
         {
-            SQLiteConnection con = new SQLiteConnection(db.connection());
+            SQLiteConnection con = db.connection();
             int cant = 0;
             if (desde == hasta)
             {
@@ -137,7 +137,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
 
         public int guardarBoleto(string boleto, string dateTimeBoletoLeido, string vecesPasadas, string tiempoExcedido, string identificador)
         {
-            SQLiteConnection con = new SQLiteConnection(db.connection());
+            SQLiteConnection con = db.connection();
             string query = "INSERT INTO boletos VALUES (null, '" + escapar(boleto) + "', '" + escapar(dateTimeBoletoLeido) + "', '" + escapar(vecesPasadas) + "', '" + escapar(tiempoExcedido) + "', '" + escapar(identificador) + "')";
             int res = db.executeNonQuery(query);
             con.Close();
@@ -180,7 +180,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
             {
                 vecesPasadas = bol.vecesPasadas;
             }
-            SQLiteConnection con = new SQLiteConnection(db.connection());
+            SQLiteConnection con = db.connection();
             string query = "UPDATE boletos SET vecesPasadas = " + (vecesPasadas + 1).ToString() + " WHERE boleto LIKE '" + escapar(boleto) + "'";
             int res = db.executeNonQuery(query);
             con.Close();

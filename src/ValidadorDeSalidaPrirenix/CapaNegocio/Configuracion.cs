@@ -49,7 +49,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
         private int updateConfProcess(string newData, string column){
             try
             {
-                SQLiteConnection con = new SQLiteConnection(db.connection());
+                SQLiteConnection con = db.connection();
                 string query = "UPDATE configuracion SET " + column + " = '" + (newData == null ? "" : newData.Replace("'", "''")) + "' WHERE id = 1";
                 int res = db.executeNonQuery(query);
                 con.Close();
@@ -62,7 +62,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
         {
             try
             {
-                SQLiteConnection con = new SQLiteConnection(db.connection());
+                SQLiteConnection con = db.connection();
                 string query = "UPDATE configuracion SET " + column + " = " + newData.ToString() + " WHERE id = 1";
                 int res = db.executeNonQuery(query);
                 con.Close();

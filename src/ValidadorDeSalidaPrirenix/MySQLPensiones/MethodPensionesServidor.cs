@@ -52,6 +52,10 @@ namespace ValidadorDeSalidaPrirenix.MySQLPensiones
             {
                 return "no valido";
             }
+            finally
+            {
+                this.mSql.Close();
+            }
             return "no valido";
 
         }
@@ -81,6 +85,10 @@ namespace ValidadorDeSalidaPrirenix.MySQLPensiones
             catch
             {
             }
+            finally
+            {
+                mSql.Close();
+            }
             return datos;
         }
         
@@ -107,6 +115,7 @@ namespace ValidadorDeSalidaPrirenix.MySQLPensiones
             }
             catch
             {
+                this.mSql.Close();
                 return "None";
             }
             this.mSql.Close();
@@ -120,11 +129,17 @@ namespace ValidadorDeSalidaPrirenix.MySQLPensiones
             {
                 if (int.Parse(obtCantPensiones(serv)) > 0)
                 {
-                    eliminarInfo(serv);
+                    if (!eliminarInfo(serv))
+                    {
+                        return false;
+                    }
                 }
                 foreach(string dato in pensiones)
                 {
-                    db.executeNonQuery(mSql, "INSERT INTO b9310_pensiones VALUES ('', @pension, '')", new MySqlParameter[] { new MySqlParameter("@pension", dato ?? "") });
+                    if (!db.executeNonQuery(mSql, "INSERT INTO b9310_pensiones VALUES ('', @pension, '')", new MySqlParameter[] { new MySqlParameter("@pension", dato ?? "") }))
+                    {
+                        return false;
+                    }
                 }
                 return true;
             }

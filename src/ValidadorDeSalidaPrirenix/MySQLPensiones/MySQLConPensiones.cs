@@ -33,7 +33,7 @@ namespace ValidadorDeSalidaPrirenix.MySQLPensiones
             }
             catch
             {
-                
+                con.Close();
             }
             return false;
         }
@@ -52,7 +52,7 @@ namespace ValidadorDeSalidaPrirenix.MySQLPensiones
             }
             catch
             {
-                
+                con.Close();
             }
             return false;
         }

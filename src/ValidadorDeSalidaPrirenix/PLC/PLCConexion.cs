@@ -42,6 +42,7 @@ namespace ValidadorDeSalidaPrirenix.PLC
                 {
                     string retorno = "";
                     puerto.Write(mensaje);
+                    System.Threading.Thread.Sleep(100);
                     while (puerto.BytesToRead > 0)
                     {
                         retorno += Convert.ToChar(puerto.ReadChar()).ToString();

@@ -133,16 +133,17 @@ namespace ValidadorDeSalidaPrirenix
             }
         }
 
-        private void timerLimpiador_Tick(object sender, EventArgs e)
+        private async void timerLimpiador_Tick(object sender, EventArgs e)
         {
             try
             {
                 if (lblCodigoValido.Visible)
                 {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(3500);
+                    timerLimpiador.Stop();
+                    await Task.Delay(3500);
                     lblCodigoValido.Visible = false;
                     lblCodigoDeBarrasPagado.Visible = false;
+                    timerLimpiador.Start();
                 }
             }
             catch (Exception ex)
@@ -1281,8 +1282,9 @@ namespace ValidadorDeSalidaPrirenix
                     return true;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                mostrarError(ex.Message);
                 return false;
             }
             return false;
@@ -1394,6 +1396,15 @@ namespace ValidadorDeSalidaPrirenix
                 {
                     lblCodigoValido.Visible = true;
                     lblCodigoValido.Text = "BOLETO AFUERA!\n";
+                }
+            }
+            else
+            {
+                lblCodigoValido.Visible = true;
+                lblCodigoValido.Text = "SE HA PASADO DEL TIEMPO DE SALIDA,\nPASAR A CAJA NUEVAMENTE";
+                if (chbSonido.Checked)
+                {
+                    sonar("excedido");
                 }
             }
 

@@ -12,7 +12,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio.TBPensiones
 
         public int contPensiones()
         {
-            using (var conn = new System.Data.SQLite.SQLiteConnection(db.connection()))
+            using (var conn = db.connection())
             using (var cmd = new System.Data.SQLite.SQLiteCommand("SELECT * FROM pensiones", conn))
             using (var reader = cmd.ExecuteReader())
             {
@@ -34,7 +34,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio.TBPensiones
         }
         public List<string> pensiones()
         {
-            var con = new System.Data.SQLite.SQLiteConnection(db.connection());
+            var con = db.connection();
             List<string> pensiones = new List<string>();
 
             using (var conn = con)
@@ -70,7 +70,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio.TBPensiones
 
         public bool validarPension(string pension)
         {
-            var con = new System.Data.SQLite.SQLiteConnection(db.connection());
+            var con = db.connection();
 
             using (var conn = con)
             using (var cmd = new System.Data.SQLite.SQLiteCommand("SELECT * FROM pensiones WHERE nombrePension = @pension COLLATE NOCASE", conn))
