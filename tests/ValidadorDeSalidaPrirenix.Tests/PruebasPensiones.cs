@@ -164,11 +164,10 @@ namespace ValidadorDeSalidaPrirenix.Tests
         public void subirPensionesSinPermisoDeBorrarNoLasDuplica()
         {
             mSer.guardarInfo(new List<string> { "1001" }, servidor);
-            using (var con = new MySql.Data.MySqlClient.MySqlConnection("datasource=127.0.0.1;port=3306;username=root;password=;database=pensiones;"))
-            {
-                con.Open();
-                new MySql.Data.MySqlClient.MySqlCommand("CREATE USER IF NOT EXISTS 'capturista'@'%'; GRANT SELECT, INSERT ON pensiones.* TO 'capturista'@'%'", con).ExecuteNonQuery();
-            }
+            var db = new MySQLConPensiones();
+            var con = db.connection(servidor.ipServidor, servidor.portServidor, servidor.username, servidor.password);
+            Assert.True(db.executeNonQuery(con, "CREATE USER IF NOT EXISTS 'capturista'@'%'"));
+            Assert.True(db.executeNonQuery(con, "GRANT SELECT, INSERT ON pensiones.* TO 'capturista'@'%'"));
             var capturista = new ConfiguracionServidor { ipServidor = "127.0.0.1", portServidor = "3306", username = "capturista", password = "" };
             Assert.False(mSer.guardarInfo(new List<string> { "1001", "1002" }, capturista));
             Assert.Equal("1", mSer.obtCantPensiones(servidor));
