@@ -75,7 +75,9 @@ namespace ValidadorDeSalidaPrirenix.Tests
             {
                 v.conectarPLC();
                 v.archivo = archivoJson("1001", "1002");
+                Ventana.abiertas.Clear();
                 v.clic("btnCargarLocal");
+                Assert.Empty(Ventana.abiertas);
                 Assert.Equal(new[] { "1001", "1002" }, new MethodPensiones().pensiones());
                 Assert.Equal("Cantidad de pensiones: 2", v.control<Label>("lblCantidadPensiones").Text);
 

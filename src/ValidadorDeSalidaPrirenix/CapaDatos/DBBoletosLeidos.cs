@@ -111,13 +111,15 @@ namespace ValidadorDeSalidaPrirenix.CapaDatos
 
         public int executeNonQuery(string sql, string parametro, object valor)
         {
-            SQLiteConnection cnn = new SQLiteConnection(connection());
-            SQLiteCommand cmd = new SQLiteCommand(cnn);
-            cmd.CommandText = sql;
-            cmd.Parameters.AddWithValue(parametro, valor);
-            int rows = cmd.ExecuteNonQuery();
-            cnn.Close();
-            return rows;
+            using (SQLiteConnection cnn = connection())
+            {
+                SQLiteCommand cmd = new SQLiteCommand(cnn);
+                cmd.CommandText = sql;
+                cmd.Parameters.AddWithValue(parametro, valor);
+                int rows = cmd.ExecuteNonQuery();
+                cnn.Close();
+                return rows;
+            }
         }
 
         public List<ModelConfiguracion> obtDatosConfiguracion(string query)
