@@ -105,7 +105,7 @@ namespace ValidadorDeSalidaPrirenix
         private System.Windows.Forms.TextBox txtCodigoBarras;
         private System.Windows.Forms.TabControl tbPrincipal;
         private System.Windows.Forms.ComboBox cbIdentificador;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblIdentificador;
         private System.Windows.Forms.Label lblCodigoDeBarrasPagado;
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace ValidadorDeSalidaPrirenix
             this.lblLicencia = new System.Windows.Forms.Label();
             this.tpConfigurarValidador = new System.Windows.Forms.TabPage();
             this.cbIdentificador = new System.Windows.Forms.ComboBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblIdentificador = new System.Windows.Forms.Label();
             this.btnReiniciar = new System.Windows.Forms.Button();
             this.lblPulsos = new System.Windows.Forms.Label();
             this.lblHasta = new System.Windows.Forms.Label();
@@ -646,7 +646,7 @@ namespace ValidadorDeSalidaPrirenix
             this.chbRegMovPensiones.Text = "Registrar movimientos de las pensiones";
             this.chbRegMovPensiones.UseVisualStyleBackColor = true;
             this.chbRegMovPensiones.Visible = false;
-            this.chbRegMovPensiones.Click += new System.EventHandler(this.chbRegMovPensiones_CheckedChanged);
+            this.chbRegMovPensiones.Click += new System.EventHandler(this.chbRegMovPensiones_Click);
             // 
             // chbUsarServidorWeb
             // 
@@ -701,7 +701,7 @@ namespace ValidadorDeSalidaPrirenix
             this.chbValidarEspacios.Text = "Validar espacios";
             this.chbValidarEspacios.UseVisualStyleBackColor = true;
             this.chbValidarEspacios.Visible = false;
-            this.chbValidarEspacios.Click += new System.EventHandler(this.chbRegMovPensiones_Click);
+            this.chbValidarEspacios.Click += new System.EventHandler(this.chbValidarEspacios_Click);
             // 
             // btnConexionWeb
             // 
@@ -766,7 +766,7 @@ namespace ValidadorDeSalidaPrirenix
             // tpConfigurarValidador
             // 
             this.tpConfigurarValidador.Controls.Add(this.cbIdentificador);
-            this.tpConfigurarValidador.Controls.Add(this.label1);
+            this.tpConfigurarValidador.Controls.Add(this.lblIdentificador);
             this.tpConfigurarValidador.Controls.Add(this.btnReiniciar);
             this.tpConfigurarValidador.Controls.Add(this.lblPulsos);
             this.tpConfigurarValidador.Controls.Add(this.lblHasta);
@@ -842,16 +842,16 @@ namespace ValidadorDeSalidaPrirenix
             this.cbIdentificador.Text = "A";
             this.cbIdentificador.Leave += new System.EventHandler(this.cbIdentificador_Leave);
             // 
-            // label1
+            // lblIdentificador
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(48, 210);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(87, 15);
-            this.label1.TabIndex = 62;
-            this.label1.Text = "Identificador";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblIdentificador.AutoSize = true;
+            this.lblIdentificador.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblIdentificador.Location = new System.Drawing.Point(48, 210);
+            this.lblIdentificador.Name = "lblIdentificador";
+            this.lblIdentificador.Size = new System.Drawing.Size(87, 15);
+            this.lblIdentificador.TabIndex = 62;
+            this.lblIdentificador.Text = "Identificador";
+            this.lblIdentificador.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // btnReiniciar
             // 

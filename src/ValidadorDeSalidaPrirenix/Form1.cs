@@ -392,7 +392,7 @@ namespace ValidadorDeSalidaPrirenix
         }
 
 
-        private void chbRegMovPensiones_CheckedChanged(object sender, EventArgs e)
+        private void chbRegMovPensiones_Click(object sender, EventArgs e)
         {
             if (chbRegMovPensiones.Checked)
             {
@@ -611,7 +611,7 @@ namespace ValidadorDeSalidaPrirenix
             }
         }
 
-        private async void chbRegMovPensiones_Click(object sender, EventArgs e)
+        private async void chbValidarEspacios_Click(object sender, EventArgs e)
         {
             try
             {
