@@ -74,8 +74,8 @@ namespace ValidadorDeSalidaPrirenix
                         rbServidorWeb.Checked = true;
                         tcPensiones.SelectedIndex = 2;
                     }
-                    cbValidarPensionAfuera.Checked = model.validarVahiculoAfuera;
-                    chbServidorWeb.Checked = model.validarVahiculoAfuera;
+                    cbValidarPensionAfuera.Checked = model.validarVehiculoAfuera;
+                    chbServidorWeb.Checked = model.validarVehiculoAfuera;
                     txtServidorIp.Text = model.servidorIpServidor;
                     txtServidorPuerto.Text = model.servidorPuerto;
                     txtUsuario.Text = model.servidorUsuario;
@@ -893,7 +893,7 @@ namespace ValidadorDeSalidaPrirenix
 
         private void cbValidarPensionAfuera_Click(object sender, EventArgs e)
         {
-            config.actualizarvalidarVahiculoAfuera(cbValidarPensionAfuera.Checked ? 1 : 0);
+            config.actualizarvalidarVehiculoAfuera(cbValidarPensionAfuera.Checked ? 1 : 0);
             if (cbValidarPensionAfuera.Checked)
             {
                 chbServidorWeb.Checked = true;
@@ -906,7 +906,7 @@ namespace ValidadorDeSalidaPrirenix
 
         private void chbServidorWeb_Click(object sender, EventArgs e)
         {
-            config.actualizarvalidarVahiculoAfuera(chbServidorWeb.Checked ? 1 : 0);
+            config.actualizarvalidarVehiculoAfuera(chbServidorWeb.Checked ? 1 : 0);
             if (chbServidorWeb.Checked)
             {
                 cbValidarPensionAfuera.Checked = true;

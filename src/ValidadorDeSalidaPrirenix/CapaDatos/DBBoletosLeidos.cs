@@ -152,7 +152,7 @@ namespace ValidadorDeSalidaPrirenix.CapaDatos
                                 servidorPuerto = reader["servidorPuerto"].ToString(),
                                 servidorUsuario = reader["servidorUsuario"].ToString(),
                                 servidorContrasena = reader["servidorContrasena"].ToString(),
-                                validarVahiculoAfuera = Convert.ToBoolean(int.Parse(reader["validarVehiculoAfuera"].ToString())),
+                                validarVehiculoAfuera = Convert.ToBoolean(int.Parse(reader["validarVehiculoAfuera"].ToString())),
                                 pulsos = Convert.ToInt32(reader["pulsos"].ToString()),
                                 digitoVerificador = Convert.ToBoolean(int.Parse(reader["digitoVerificador"].ToString())),
                                 cortesia = Convert.ToBoolean(int.Parse(reader["cortesia"].ToString())),

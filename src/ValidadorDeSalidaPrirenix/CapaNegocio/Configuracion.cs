@@ -197,7 +197,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
             catch { }
         }
 
-        public void actualizarvalidarVahiculoAfuera(int validarVehiculoAfuera)
+        public void actualizarvalidarVehiculoAfuera(int validarVehiculoAfuera)
         {
             try
             {

@@ -16,7 +16,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
         public string servidorPuerto { get; set; }
         public string servidorUsuario { get; set; }
         public string servidorContrasena { get; set; }
-        public bool validarVahiculoAfuera { get; set; }
+        public bool validarVehiculoAfuera { get; set; }
         public int pulsos { get; set; }
         public bool digitoVerificador { get; set; }
         public bool cortesia { get; set; }
