@@ -17,8 +17,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
 
         public List<ModelBoletos> obtBoletos()
         {
-            List<ModelBoletos> datos = new List<ModelBoletos>();
-            datos = db.obtBoletos("SELECT * FROM boletos");
+            List<ModelBoletos> datos = db.obtBoletos("SELECT * FROM boletos");
             if (datos != null)
             {
                 return datos;
@@ -31,7 +30,6 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
 
         public List<ModelBoletos> obtBoletos(string desde, string hasta)
         {
-            SQLiteConnection con = db.connection();
             List<ModelBoletos> boletos = new List<ModelBoletos>();
             if(desde == hasta)
             {
@@ -42,7 +40,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
             {
                 hasta += " 23:59:59";
             }
-            using (SQLiteConnection connection = con)
+            using (SQLiteConnection connection = db.connection())
             {
                 using (SQLiteCommand command = new SQLiteCommand("SELECT * FROM boletos WHERE dateTimeBoleto BETWEEN @desde AND @hasta", connection))
                 {
@@ -67,22 +65,21 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
                         }
                         else
                         {
-                            con.Close();
+                            connection.Close();
                             return null;
                         }
                     }
                 }
 
-                con.Close();
+                connection.Close();
             }
             return boletos;
         }
 
         public int obtNumBoletosLeidos()
         {
-            SQLiteConnection con = db.connection();
             int cant = 0;
-            using (SQLiteConnection connection = con)
+            using (SQLiteConnection connection = db.connection())
             {
                 using (SQLiteCommand command = new SQLiteCommand("SELECT COUNT(*) FROM boletos", connection))
                 {
@@ -95,7 +92,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
                             }
                     }
                 }
-                con.Close();
+                connection.Close();
             }
             return cant;
 
@@ -103,7 +100,6 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
 
         public int obtNumBoletosLeidos(string desde, string hasta)
         {
-            SQLiteConnection con = db.connection();
             int cant = 0;
             if (desde == hasta)
             {
@@ -114,7 +110,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
             {
                 hasta += " 23:59:59";
             }
-            using (SQLiteConnection connection = con)
+            using (SQLiteConnection connection = db.connection())
             {
                 using (SQLiteCommand command = new SQLiteCommand("SELECT COUNT(*) FROM boletos WHERE dateTimeBoleto BETWEEN @desde AND @hasta", connection))
                 {
@@ -129,7 +125,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
                             }
                     }
                 }
-                con.Close();
+                connection.Close();
             }
             return cant;
 
@@ -137,17 +133,14 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
 
         public int guardarBoleto(string boleto, string dateTimeBoletoLeido, string vecesPasadas, string tiempoExcedido, string identificador)
         {
-            SQLiteConnection con = db.connection();
             string query = "INSERT INTO boletos VALUES (null, '" + escapar(boleto) + "', '" + escapar(dateTimeBoletoLeido) + "', '" + escapar(vecesPasadas) + "', '" + escapar(tiempoExcedido) + "', '" + escapar(identificador) + "')";
             int res = db.executeNonQuery(query);
-            con.Close();
             return res;
         }
 
         public bool boletoLeido(string boleto)
         {
-            List<ModelBoletos> datos = new List<ModelBoletos>();
-            datos = db.obtBoletos("SELECT * FROM boletos WHERE boleto LIKE '" + escapar(boleto) + "'");
+            List<ModelBoletos> datos = db.obtBoletos("SELECT * FROM boletos WHERE boleto LIKE '" + escapar(boleto) + "'");
             if (datos != null)
             {
                 return true;
@@ -160,8 +153,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
 
         public List<ModelBoletos> buscarBoleto(String boleto)
         {
-            List<ModelBoletos> datos = new List<ModelBoletos>();
-            datos = db.obtBoletos("SELECT * FROM boletos WHERE boleto LIKE '" + escapar(boleto) + "'");
+            List<ModelBoletos> datos = db.obtBoletos("SELECT * FROM boletos WHERE boleto LIKE '" + escapar(boleto) + "'");
             if (datos != null)
             {
                 return datos;
@@ -175,15 +167,12 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
         public int actualizarVecesPasadas(String boleto)
         {
             int vecesPasadas = 0;
-            List<ModelBoletos> datos = new List<ModelBoletos>();
             foreach (ModelBoletos bol in db.obtBoletos("SELECT * FROM boletos WHERE boleto LIKE '" + escapar(boleto) + "'"))
             {
                 vecesPasadas = bol.vecesPasadas;
             }
-            SQLiteConnection con = db.connection();
             string query = "UPDATE boletos SET vecesPasadas = " + (vecesPasadas + 1).ToString() + " WHERE boleto LIKE '" + escapar(boleto) + "'";
             int res = db.executeNonQuery(query);
-            con.Close();
             return res;
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using ValidadorDeSalidaPrirenix.CapaDatos;
 
 namespace ValidadorDeSalidaPrirenix.CapaNegocio
@@ -14,8 +13,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
             try
             {
                 db.createTables();
-                List<ModelConfiguracion> datos = new List<ModelConfiguracion>();
-                datos = db.obtDatosConfiguracion("SELECT * FROM configuracion WHERE id = 1");
+                List<ModelConfiguracion> datos = db.obtDatosConfiguracion("SELECT * FROM configuracion WHERE id = 1");
                 if (datos.Count > 0)
                 {
                     return datos;
@@ -34,9 +32,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
             try
             {
                 db.createTables();
-                List<ModelConfiguracion> datos = new List<ModelConfiguracion>();
-
-                datos = db.obtDatosConfiguracion("SELECT * FROM configuracion");
+                List<ModelConfiguracion> datos = db.obtDatosConfiguracion("SELECT * FROM configuracion");
                 if (datos.Count > 0)
                 {
                     return datos[0].pulsos;
@@ -49,10 +45,8 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
         private int updateConfProcess(string newData, string column){
             try
             {
-                SQLiteConnection con = db.connection();
                 string query = "UPDATE configuracion SET " + column + " = '" + (newData == null ? "" : newData.Replace("'", "''")) + "' WHERE id = 1";
                 int res = db.executeNonQuery(query);
-                con.Close();
                 return res;
             }
             catch { }
@@ -62,10 +56,8 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
         {
             try
             {
-                SQLiteConnection con = db.connection();
                 string query = "UPDATE configuracion SET " + column + " = " + newData.ToString() + " WHERE id = 1";
                 int res = db.executeNonQuery(query);
-                con.Close();
                 return res;
             }
             catch { }

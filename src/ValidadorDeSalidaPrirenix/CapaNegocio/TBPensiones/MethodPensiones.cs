@@ -34,10 +34,9 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio.TBPensiones
         }
         public List<string> pensiones()
         {
-            var con = db.connection();
             List<string> pensiones = new List<string>();
 
-            using (var conn = con)
+            using (var conn = db.connection())
             using (var cmd = new System.Data.SQLite.SQLiteCommand("SELECT nombrePension FROM pensiones", conn))
             using (var reader = cmd.ExecuteReader())
             {                
@@ -48,7 +47,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio.TBPensiones
                         pensiones.Add(reader["nombrePension"].ToString());
                     }
                 }
-                con.Close();
+                conn.Close();
             }
             return pensiones;
         }
@@ -70,9 +69,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio.TBPensiones
 
         public bool validarPension(string pension)
         {
-            var con = db.connection();
-
-            using (var conn = con)
+            using (var conn = db.connection())
             using (var cmd = new System.Data.SQLite.SQLiteCommand("SELECT * FROM pensiones WHERE nombrePension = @pension COLLATE NOCASE", conn))
             {
                 cmd.Parameters.AddWithValue("@pension", pension);
@@ -81,11 +78,11 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio.TBPensiones
                 {
                     if (reader.HasRows)
                     {
-                        con.Close();
+                        conn.Close();
                         return true;
                     }
 
-                    con.Close();
+                    conn.Close();
                     return false;
                 }
             }
