@@ -35,10 +35,6 @@ namespace ValidadorDeSalidaPrirenix
         {
             try
             {
-                
-                List<ModelConfiguracion> configuraciones = new List<ModelConfiguracion>();
-                
-
                 foreach (ModelConfiguracion model in config.traerConfiguracion())
                 {
                     cbPuertoCOM.Text = model.puertoCOM;
@@ -486,7 +482,6 @@ namespace ValidadorDeSalidaPrirenix
         {
             try
             {
-                Dictionary<string, string> dic = new Dictionary<string, string>();
                 string desde = "";
                 string hasta = "";
                 if (dtpDesde.Value > dtpHasta.Value)
@@ -499,7 +494,7 @@ namespace ValidadorDeSalidaPrirenix
                     hasta = dtpDesde.Value.ToString("yyyy-MM-dd");
                     desde = dtpHasta.Value.ToString("yyyy-MM-dd");
                 }
-                dic = exportCSV(hasta, desde);
+                Dictionary<string, string> dic = exportCSV(hasta, desde);
                 if (dic != null)
                 {
                     FolderBrowserDialog folderBrowser = new FolderBrowserDialog();
@@ -691,8 +686,7 @@ namespace ValidadorDeSalidaPrirenix
         {
             try
             {
-                List<string> cPen = new List<string>();
-                cPen = mPen.pensiones();
+                List<string> cPen = mPen.pensiones();
                 string nom = DateTime.Now.ToString("yyyyMMddhhmmss");
                 string contentFileName = "export" + nom + "_pensiones.csv";
                 string contentFile = "pensiones,\n";
@@ -811,8 +805,7 @@ namespace ValidadorDeSalidaPrirenix
                 cServidor.username = txtUsuario.Text;
                 cServidor.password = txtContrasena.Text;
 
-                List<TBPensionesServidor> cPen = new List<TBPensionesServidor>();
-                cPen = mSer.obtPensiones(cServidor);
+                List<TBPensionesServidor> cPen = mSer.obtPensiones(cServidor);
                 string nom = DateTime.Now.ToString("yyyyMMddhhmmss");
                 string contentFileName = "export" + nom + "_pensiones.csv";
                 string contentFile = "pensiones,estado,\n";
@@ -1457,8 +1450,7 @@ namespace ValidadorDeSalidaPrirenix
         {
             if (validarNumeros(boleto))
             {
-                List<ModelBoletos> msBol = new List<ModelBoletos>();
-                msBol = bol.buscarBoleto(boleto);
+                List<ModelBoletos> msBol = bol.buscarBoleto(boleto);
 
                 if (msBol != null && msBol.Count > 0)
                 {
@@ -1485,7 +1477,6 @@ namespace ValidadorDeSalidaPrirenix
             string contentFileName = "boletosleidos_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
             string contentFile = "id,boleto,fechaHora,vecesPasadas,tiempoExcedido,\n";
 
-            ModelBoletos mBol = new ModelBoletos();
             List<ModelBoletos> msBol = bol.obtBoletos(desde, hasta);
             if (msBol != null)
             {
@@ -1611,11 +1602,10 @@ namespace ValidadorDeSalidaPrirenix
                     if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         PensionesJson pJson = new PensionesJson();
-                        ModelPensiones pensiones = new ModelPensiones();
 
                         //Get the path of specified file
                         path = openFileDialog.FileName;
-                        pensiones = pJson.getData(path);
+                        ModelPensiones pensiones = pJson.getData(path);
 
                         if (donde == "local")
                         {
@@ -1745,12 +1735,8 @@ namespace ValidadorDeSalidaPrirenix
         {
             try
             {
-                ConfiguracionServidor cServidor = new ConfiguracionServidor();
-                cServidor.ipServidor = txtIpServidorWeb.Text;
-                cServidor.validarVehiculoAdentro = chbServidorWeb.Checked;
                 RequestPensionJson rPension = new RequestPensionJson();
-                ModelRequestPension model = new ModelRequestPension();
-                model = await rPension.getData(txtIpServidorWeb.Text, pension);
+                ModelRequestPension model = await rPension.getData(txtIpServidorWeb.Text, pension);
                 if (model.status == "ok")
                 {
                     if (model.Pension != null)
