@@ -1,8 +1,8 @@
 #!/bin/bash
-# Stand-in for the relay board (PLC), part 1 of 2: not the device, a pseudo-terminal.
-# socat links one end as $PLC_PUERTO (default /dev/ttyS21), which SerialPort.GetPortNames lists;
-# the other end appends every byte received to $PLC_LOG and sends the same bytes back.
-# Also builds ioctl.so when missing or older than ioctl.c (see ioctl.c), which mono must preload to open the pseudo-terminal.
+# Sustituto de la tarjeta de relevadores (PLC): no es la tarjeta, es un pseudo-terminal.
+# socat enlaza un extremo como $PLC_PUERTO (por defecto /dev/ttyS21), que SerialPort.GetPortNames lista;
+# el otro extremo agrega cada byte recibido a $PLC_LOG y devuelve los mismos bytes.
+# Compila también ioctl.so si falta o es más viejo que ioctl.c (ver ioctl.c), que mono debe precargar para abrir el pseudo-terminal.
 set -e
 dir=$(cd "$(dirname "$0")" && pwd)
 puerto=${PLC_PUERTO:-/dev/ttyS21}

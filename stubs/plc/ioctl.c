@@ -1,7 +1,7 @@
-/* Stand-in for the relay board (PLC), part 2 of 2: a shim preloaded into mono (LD_PRELOAD).
-   Mono's SerialPort.Open sets DTR/RTS through the modem-line ioctls, which a pseudo-terminal
-   refuses with ENOTTY; here those four calls succeed (TIOCMGET reads no line set).
-   Every other ioctl goes to the real one unchanged. */
+/* Sustituto de la tarjeta de relevadores (PLC), con iniciar.sh: una capa que mono precarga (LD_PRELOAD).
+   SerialPort.Open de Mono fija DTR/RTS con los ioctl de las líneas del módem, que un pseudo-terminal
+   rechaza con ENOTTY; aquí esas cuatro llamadas tienen éxito (TIOCMGET no lee ninguna línea activa).
+   Cualquier otro ioctl pasa sin cambio al verdadero. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
