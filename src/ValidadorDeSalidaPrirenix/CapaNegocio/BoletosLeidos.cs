@@ -17,15 +17,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
 
         public List<ModelBoletos> obtBoletos()
         {
-            List<ModelBoletos> datos = db.obtBoletos("SELECT * FROM boletos");
-            if (datos != null)
-            {
-                return datos;
-            }
-            else
-            {
-                return null;
-            }
+            return db.obtBoletos("SELECT * FROM boletos");
         }
 
         public List<ModelBoletos> obtBoletos(string desde, string hasta)
@@ -134,34 +126,17 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
         public int guardarBoleto(string boleto, string dateTimeBoletoLeido, string vecesPasadas, string tiempoExcedido, string identificador)
         {
             string query = "INSERT INTO boletos VALUES (null, '" + escapar(boleto) + "', '" + escapar(dateTimeBoletoLeido) + "', '" + escapar(vecesPasadas) + "', '" + escapar(tiempoExcedido) + "', '" + escapar(identificador) + "')";
-            int res = db.executeNonQuery(query);
-            return res;
+            return db.executeNonQuery(query);
         }
 
         public bool boletoLeido(string boleto)
         {
-            List<ModelBoletos> datos = db.obtBoletos("SELECT * FROM boletos WHERE boleto LIKE '" + escapar(boleto) + "'");
-            if (datos != null)
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            return db.obtBoletos("SELECT * FROM boletos WHERE boleto LIKE '" + escapar(boleto) + "'") != null;
         }
 
         public List<ModelBoletos> buscarBoleto(String boleto)
         {
-            List<ModelBoletos> datos = db.obtBoletos("SELECT * FROM boletos WHERE boleto LIKE '" + escapar(boleto) + "'");
-            if (datos != null)
-            {
-                return datos;
-            }
-            else
-            {
-                return null;
-            }
+            return db.obtBoletos("SELECT * FROM boletos WHERE boleto LIKE '" + escapar(boleto) + "'");
         }
 
         public int actualizarVecesPasadas(String boleto)
@@ -172,8 +147,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
                 vecesPasadas = bol.vecesPasadas;
             }
             string query = "UPDATE boletos SET vecesPasadas = " + (vecesPasadas + 1).ToString() + " WHERE boleto LIKE '" + escapar(boleto) + "'";
-            int res = db.executeNonQuery(query);
-            return res;
+            return db.executeNonQuery(query);
         }
 
     }

@@ -46,8 +46,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
             try
             {
                 string query = "UPDATE configuracion SET " + column + " = '" + (newData == null ? "" : newData.Replace("'", "''")) + "' WHERE id = 1";
-                int res = db.executeNonQuery(query);
-                return res;
+                return db.executeNonQuery(query);
             }
             catch { }
             return 0;
@@ -57,8 +56,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
             try
             {
                 string query = "UPDATE configuracion SET " + column + " = " + newData.ToString() + " WHERE id = 1";
-                int res = db.executeNonQuery(query);
-                return res;
+                return db.executeNonQuery(query);
             }
             catch { }
             return 0;
