@@ -13,8 +13,7 @@ namespace ValidadorDeSalidaPrirenix.DBJson
                 StreamReader reader = new StreamReader(path);
                 string data = reader.ReadToEnd();
                 reader.Close();
-                ModelPensiones arrData = JsonConvert.DeserializeObject<ModelPensiones>(data);
-                return arrData;
+                return JsonConvert.DeserializeObject<ModelPensiones>(data);
             }
             else
             {

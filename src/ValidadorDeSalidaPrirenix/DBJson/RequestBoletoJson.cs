@@ -24,8 +24,7 @@ namespace ValidadorDeSalidaPrirenix.DBJson
             var response = await client.PostAsync("http://"+ip+"/api/boletos.php", content);
 
 
-            ModelRequestBoletos arrData =  JsonConvert.DeserializeObject<ModelRequestBoletos>(await response.Content.ReadAsStringAsync());
-            return arrData;
+            return JsonConvert.DeserializeObject<ModelRequestBoletos>(await response.Content.ReadAsStringAsync());
            
         }
 

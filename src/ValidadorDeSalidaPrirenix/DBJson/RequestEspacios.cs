@@ -47,15 +47,7 @@ namespace ValidadorDeSalidaPrirenix.DBJson
             var response = await client.PostAsync("http://" + ip + "/api/movimientos.php", content);
 
 
-            ModelRequestEspacios arrData = JsonConvert.DeserializeObject<ModelRequestEspacios>(await response.Content.ReadAsStringAsync());
-            if (arrData.status == "ok")
-            {
-                return arrData;
-            }
-            else
-            {
-                return arrData;
-            }
+            return JsonConvert.DeserializeObject<ModelRequestEspacios>(await response.Content.ReadAsStringAsync());
         }
         
     }

@@ -25,8 +25,7 @@ namespace ValidadorDeSalidaPrirenix.DBJson
             var response = await client.PostAsync("http://"+ip+"/api/pensiones.php", content);
 
 
-            ModelRequestPension arrData =  JsonConvert.DeserializeObject<ModelRequestPension>(await response.Content.ReadAsStringAsync());
-            return arrData;
+            return JsonConvert.DeserializeObject<ModelRequestPension>(await response.Content.ReadAsStringAsync());
            
         }
 
