@@ -7,7 +7,7 @@ namespace ValidadorDeSalidaPrirenix.MySQLPensiones
     public class MethodPensionesServidor
     {
         MySQLConPensiones db = new MySQLConPensiones();
-        MySqlConnection mSql = new MySqlConnection();
+        MySqlConnection mSql;
         public string revisarPension(string pension, ConfiguracionServidor serv)
         {
             string query = "SELECT estado FROM b9310_pensiones WHERE pension LIKE @pension";

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Windows.Forms.VisualStyles;
 using ValidadorDeSalidaPrirenix.CapaDatos;
 
 namespace ValidadorDeSalidaPrirenix.CapaNegocio.TBPensiones
