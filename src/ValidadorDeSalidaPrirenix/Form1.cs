@@ -332,10 +332,10 @@ namespace ValidadorDeSalidaPrirenix
             {
                 if (txtTiempoSalida.Text.Length > 0)
                 {
-                    int tie = int.Parse(txtTiempoSalida.Text);
-                    if (tie > 0 && tie <= 60)
+                    int minutos = int.Parse(txtTiempoSalida.Text);
+                    if (minutos > 0 && minutos <= 60)
                     {
-                        config.actualizarTiempoSalida(int.Parse(txtTiempoSalida.Text));
+                        config.actualizarTiempoSalida(minutos);
                     }
                     else
                     {
@@ -1335,12 +1335,12 @@ namespace ValidadorDeSalidaPrirenix
                     if (mBol.boleto[0].estado == "adentro" || mBol.boleto[0].estado == "pagado" || mBol.boleto[0].estado == "afuera")
                     {
                         lblCodigoValido.Visible = true;
-                        string ss = "";
+                        string tiempoTranscurrido = "";
                         if (mBol.boleto[0].estado == "adentro")
                         {
-                            ss = "\nTIEMPO: " + minTranscurridos + " mins.";
+                            tiempoTranscurrido = "\nTIEMPO: " + minTranscurridos + " mins.";
                         }
-                        lblCodigoValido.Text = "SE HA PASADO DEL TIEMPO DE SALIDA,\nPASAR A CAJA NUEVAMENTE" + ss;
+                        lblCodigoValido.Text = "SE HA PASADO DEL TIEMPO DE SALIDA,\nPASAR A CAJA NUEVAMENTE" + tiempoTranscurrido;
                         if (chbSonido.Checked)
                         {
                             sonar("excedido");
@@ -1474,7 +1474,7 @@ namespace ValidadorDeSalidaPrirenix
 
         public Dictionary<string, string> exportCSV(string desde, string hasta)
         {
-            string contentFileName = "boletosleidos_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
+            string contentFileName = "boletosleidos_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
             string contentFile = "id,boleto,fechaHora,vecesPasadas,tiempoExcedido,\n";
 
             List<ModelBoletos> msBol = bol.obtBoletos(desde, hasta);
@@ -1489,8 +1489,7 @@ namespace ValidadorDeSalidaPrirenix
                     byte[] data = new UTF8Encoding(true).GetBytes(contentFile);
                     fsAppend.Write(data, 0, data.Length);
                 }
-                Dictionary<string, string> dic = new Dictionary<string, string>() { { "nombre", contentFileName }, { "ruta", Path.GetFullPath(contentFileName) } };
-                return dic;
+                return new Dictionary<string, string>() { { "nombre", contentFileName }, { "ruta", Path.GetFullPath(contentFileName) } };
             }
             else
             {
