@@ -131,7 +131,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
 
         public bool boletoLeido(string boleto)
         {
-            return db.obtBoletos("SELECT * FROM boletos WHERE boleto LIKE '" + escapar(boleto) + "'") != null;
+            return buscarBoleto(boleto) != null;
         }
 
         public List<ModelBoletos> buscarBoleto(String boleto)
@@ -142,7 +142,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
         public int actualizarVecesPasadas(String boleto)
         {
             int vecesPasadas = 0;
-            foreach (ModelBoletos bol in db.obtBoletos("SELECT * FROM boletos WHERE boleto LIKE '" + escapar(boleto) + "'"))
+            foreach (ModelBoletos bol in buscarBoleto(boleto))
             {
                 vecesPasadas = bol.vecesPasadas;
             }
