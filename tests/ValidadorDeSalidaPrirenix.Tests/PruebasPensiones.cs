@@ -170,7 +170,7 @@ namespace ValidadorDeSalidaPrirenix.Tests
             var con = db.connection(servidor.ipServidor, servidor.portServidor, servidor.username, servidor.password);
             Assert.True(db.executeNonQuery(con, "CREATE USER IF NOT EXISTS 'capturista'@'%'"));
             Assert.True(db.executeNonQuery(con, "GRANT SELECT, INSERT ON pensiones.* TO 'capturista'@'%'"));
-            var capturista = new ConfiguracionServidor { ipServidor = "127.0.0.1", portServidor = "3306", username = "capturista", password = "" };
+            var capturista = new ConfiguracionServidor { ipServidor = servidor.ipServidor, portServidor = servidor.portServidor, username = "capturista", password = "" };
             Assert.False(mSer.guardarInfo(new List<string> { "1001", "1002" }, capturista));
             Assert.Equal("1", mSer.obtCantPensiones(servidor));
         }
