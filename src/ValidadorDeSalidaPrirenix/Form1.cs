@@ -332,7 +332,7 @@ namespace ValidadorDeSalidaPrirenix
             {
                 if (txtTiempoSalida.Text.Length > 0)
                 {
-                    int minutos = int.Parse(txtTiempoSalida.Text);
+                    int.TryParse(txtTiempoSalida.Text, out int minutos);
                     if (minutos > 0 && minutos <= 60)
                     {
                         config.actualizarTiempoSalida(minutos);
@@ -504,8 +504,12 @@ namespace ValidadorDeSalidaPrirenix
                     {
                         contentFile = Path.Combine(folderBrowser.SelectedPath, dic["nombre"]);
                         File.Move(dic["ruta"], contentFile);
+                        MessageBox.Show("Archivo CSV creado en: \n" + contentFile, "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    MessageBox.Show("Archivo CSV creado en: \n" + contentFile, "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    else
+                    {
+                        File.Delete(dic["ruta"]);
+                    }
                 }
                 else
                 {
@@ -708,8 +712,8 @@ namespace ValidadorDeSalidaPrirenix
                             fsAppend.Write(data, 0, data.Length);
                         }
                         File.Move(Path.GetFullPath(contentFileName), contentFilePath);
+                        showInformationMessage("Archivo CSV creado en: \n" + contentFilePath);
                     }
-                    showInformationMessage("Archivo CSV creado en: \n" + contentFilePath);
                 }
                 else
                 {
@@ -827,8 +831,8 @@ namespace ValidadorDeSalidaPrirenix
                             fsAppend.Write(data, 0, data.Length);
                         }
                         File.Move(Path.GetFullPath(contentFileName), contentFilePath);
+                        showInformationMessage("Archivo CSV creado en: \n" + contentFilePath);
                     }
-                    showInformationMessage("Archivo CSV creado en: \n" + contentFilePath);
                 }
                 else
                 {
@@ -986,7 +990,7 @@ namespace ValidadorDeSalidaPrirenix
             if (validarNumeros(boleto))
             {
                 
-                if (boleto.Substring(0, 2) == "20")
+                if (boleto.StartsWith("20"))
                 {
                     validarBoleto(boleto);
                 }
@@ -1238,7 +1242,10 @@ namespace ValidadorDeSalidaPrirenix
                             {
                                 lblCodigoValido.Visible = true;
                                 lblCodigoValido.Text = "BOLETO NO PAGADO";
-                                sonar("nopagado");
+                                if (chbSonido.Checked)
+                                {
+                                    sonar("nopagado");
+                                }
                             }
                             return false;
                         }
@@ -1260,7 +1267,10 @@ namespace ValidadorDeSalidaPrirenix
                                 {
                                     lblCodigoValido.Visible = true;
                                     lblCodigoValido.Text = "EL BOLETO YA SALIO";
-                                    sonar("afuera");
+                                    if (chbSonido.Checked)
+                                    {
+                                        sonar("afuera");
+                                    }
                                     return false;
                                 }
                                 validarPago(resBol, boleto, timeNow, Convert.ToDateTime(resBol.boleto[0].dateTimeEntrada));
@@ -1310,7 +1320,7 @@ namespace ValidadorDeSalidaPrirenix
                 {
                     pagado = "\nPAGADO HACE: " + mBol.boleto[0].tiempoPago;
                 }
-                if (mBol.boleto[0].minsPago > 0)
+                if (mBol.boleto[0].minsSalida > 0)
                 {
                     afuera = "\nAFUERA HACE: " + mBol.boleto[0].tiempoSalida;
                 }
@@ -1593,7 +1603,7 @@ namespace ValidadorDeSalidaPrirenix
                 string path = string.Empty;
                 using (OpenFileDialog openFileDialog = new OpenFileDialog())
                 {
-                    openFileDialog.InitialDirectory = "c:\\Users\\%username%\\Desktop";
+                    openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     openFileDialog.Filter = "json files (*.json)|*.json";
                     openFileDialog.FilterIndex = 1;
                     openFileDialog.RestoreDirectory = true;

@@ -54,6 +54,7 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 Assert.Equal(0, registro.tiempoExcedido);
                 Assert.Equal("A", registro.identificador);
                 Assert.Equal(2, new Configuracion().getPulsos());
+                Assert.Equal(0, bol.actualizarVecesPasadas("2026010110001"));
 
                 // El mensaje se muestra y timerLimpiador lo oculta 3.5 s después, sin detener la ventana mientras tanto.
                 var mensaje = v.control<Label>("lblCodigoValido");
@@ -82,6 +83,8 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 string ayer = boleto(DateTime.Now.AddDays(-1));
                 Assert.Equal("SE HA PASADO DEL TIEMPO,\nPASAR A CAJA NUEVAMENTE", leer(v, ayer));
                 Assert.Null(bol.buscarBoleto(ayer));
+                // Un código de un dígito no es boleto: se limpia sin error.
+                Assert.Equal("", leer(v, "5"));
 
                 // Validar boleto: la segunda lectura se rechaza.
                 v.clic("chbValidarBoleto");
@@ -139,7 +142,9 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 Assert.Equal("15", v.control<TextBox>("txtTiempoSalida").Text);
                 v.salir("txtTiempoSalida", "1a");
                 Assert.Equal("15", v.control<TextBox>("txtTiempoSalida").Text);
-                Assert.Equal(new[] { "Los minutos debe de estar entre 1 y 60 minutos.", "Solo debe de ingresar numeros" }, v.mensajes);
+                v.salir("txtTiempoSalida", "99999999999");
+                Assert.Equal("15", v.control<TextBox>("txtTiempoSalida").Text);
+                Assert.Equal(new[] { "Los minutos debe de estar entre 1 y 60 minutos.", "Solo debe de ingresar numeros", "Los minutos debe de estar entre 1 y 60 minutos." }, v.mensajes);
                 Assert.Equal(30, new Configuracion().traerConfiguracion()[0].tiempoSalida);
             }
         }
@@ -183,6 +188,19 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 Assert.Equal("CANTIDAD DE BOLETOS LEÍDOS DESDE 02/01/2026 HASTA 02/01/2026: 1", v.mensajes[0]);
                 Assert.EndsWith(": 2", v.mensajes[1]);
                 Assert.EndsWith(": 2", v.mensajes[2]);
+
+                // Sin acceso a boletosleidos.db se muestra el error de SQLite al abrirla.
+                File.Delete("boletosleidos.db");
+                Directory.CreateDirectory("boletosleidos.db");
+                try
+                {
+                    v.clic("btnVerReporte");
+                }
+                finally
+                {
+                    Directory.Delete("boletosleidos.db");
+                }
+                Assert.Equal("unable to open database file", v.mensajes[3]);
             }
         }
 
@@ -193,8 +211,12 @@ namespace ValidadorDeSalidaPrirenix.Tests
             string carpeta = Ventana.carpetaNueva();
             using (var v = new Ventana())
             {
-                v.carpeta = carpeta;
                 v.control<DateTimePicker>("dtpDesde").Value = v.control<DateTimePicker>("dtpHasta").Value = new DateTime(2026, 1, 1);
+                // Cancelar no deja el CSV en la carpeta de trabajo ni avisa.
+                v.clic("btnExportar");
+                Assert.Empty(Directory.GetFiles(".", "boletosleidos_*.csv"));
+                Assert.Empty(v.mensajes);
+                v.carpeta = carpeta;
                 Ventana.abiertas.Clear();
                 v.clic("btnExportar");
                 Assert.Empty(Ventana.abiertas);

@@ -78,9 +78,11 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 Ventana.abiertas.Clear();
                 v.clic("btnCargarLocal");
                 Assert.Empty(Ventana.abiertas);
+                Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), v.carpetaInicial);
                 Assert.Equal(new[] { "1001", "1002" }, new MethodPensiones().pensiones());
                 Assert.Equal("Cantidad de pensiones: 2", v.control<Label>("lblCantidadPensiones").Text);
 
+                v.clic("btnExportarLocal");
                 v.carpeta = carpeta;
                 v.clic("btnExportarLocal");
                 string csv = Directory.GetFiles(carpeta).Single();
@@ -113,6 +115,7 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 v.clic("btnConexion");
                 v.archivo = archivoJson("1001", "1002", "1003");
                 v.clic("btnSubir");
+                v.clic("btnExportarServidor");
                 v.carpeta = carpeta;
                 v.clic("btnExportarServidor");
                 string csv = Directory.GetFiles(carpeta).Single();
@@ -125,6 +128,12 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 v.clic("cbValidarPensionAfuera");
                 Assert.Equal("1011", leer(v, "1003"));
                 Assert.Equal("", leer(v, "1003"));
+
+                // Sin conexión con el servidor, exportar muestra el error y no crea un CSV vacío.
+                v.control<TextBox>("txtServidorPuerto").Text = "1";
+                v.clic("btnExportarServidor");
+                Assert.Equal("Unable to connect to any of the specified MySQL hosts.", v.mensajes.Last());
+                Assert.Single(Directory.GetFiles(carpeta));
             }
         }
 

@@ -86,7 +86,7 @@ namespace ValidadorDeSalidaPrirenix.Tests
         public void reglasDeValidarPago()
         {
             string pagadoTarde = boleto("pagado", 60, 20), adentro = boleto("adentro", 5), adentroTarde = boleto("adentro", 30);
-            string recienSalido = boleto("afuera", 60, 30, 1), salido = boleto("afuera", 60, 30, 5), pagadoAyer = boleto("pagado", 1500, 1440);
+            string recienSalido = boleto("afuera", 60, salida: 1), salido = boleto("afuera", 60, 30, 5), pagadoAyer = boleto("pagado", 1500, 1440);
             using (var v = abrir())
             {
                 Assert.Equal("SE HA PASADO DEL TIEMPO DE SALIDA,\nPASAR A CAJA NUEVAMENTE", leer(v, pagadoTarde));
@@ -95,6 +95,7 @@ namespace ValidadorDeSalidaPrirenix.Tests
                 Assert.Equal("afuera", servidor.datos.boletos[1].estado);
                 Assert.Matches("^SE HA PASADO DEL TIEMPO DE SALIDA,\nPASAR A CAJA NUEVAMENTE\nTIEMPO: 3[01] mins.$", leer(v, adentroTarde));
                 Assert.Equal("GRACIAS POR SU VISITA!\n1011", leer(v, recienSalido));
+                Assert.Equal("ESTADO: afuera\nAFUERA HACE: 1 min.", v.control<Label>("lblCodigoDeBarrasPagado").Text);
                 Assert.Equal("BOLETO AFUERA!\n", leer(v, salido));
                 Assert.Equal("SE HA PASADO DEL TIEMPO DE SALIDA,\nPASAR A CAJA NUEVAMENTE", leer(v, pagadoAyer));
                 Assert.Empty(v.mensajes);

@@ -20,6 +20,7 @@ namespace ValidadorDeSalidaPrirenix.Tests
         public DialogResult respuesta = DialogResult.OK;
         public string carpeta;
         public string archivo;
+        public string carpetaInicial;
         private System.Windows.Forms.Timer timerDialogos = new System.Windows.Forms.Timer { Interval = 50 };
 
         static string puerto = Environment.GetEnvironmentVariable("PLC_PUERTO");
@@ -144,13 +145,15 @@ namespace ValidadorDeSalidaPrirenix.Tests
                     if (comun is FileDialog)
                     {
                         // Escribe el nombre del archivo y pulsa Abrir.
+                        carpetaInicial = ((FileDialog)comun).InitialDirectory;
                         ((Control)campo(comun, "fileNameComboBox")).Text = archivo;
                         ((Button)campo(comun, "openSaveButton")).PerformClick();
                     }
                     else
                     {
+                        // Sin carpeta, pulsa Cancelar.
                         ((FolderBrowserDialog)comun).SelectedPath = carpeta;
-                        dialogo.DialogResult = DialogResult.OK;
+                        dialogo.DialogResult = carpeta == null ? DialogResult.Cancel : DialogResult.OK;
                     }
                 }
                 return;

@@ -30,13 +30,7 @@ namespace ValidadorDeSalidaPrirenix.CapaDatos
         {
             SQLiteConnection con = new SQLiteConnection(getDataSource);
 
-            try
-            {
-                con.Open();
-            }
-            catch
-            {
-            }
+            con.Open();
 
             return con;
         }

@@ -142,7 +142,7 @@ namespace ValidadorDeSalidaPrirenix.CapaNegocio
         public int actualizarVecesPasadas(String boleto)
         {
             int vecesPasadas = 0;
-            foreach (ModelBoletos bol in buscarBoleto(boleto))
+            foreach (ModelBoletos bol in buscarBoleto(boleto) ?? new List<ModelBoletos>())
             {
                 vecesPasadas = bol.vecesPasadas;
             }

@@ -82,9 +82,6 @@ namespace ValidadorDeSalidaPrirenix.MySQLPensiones
                     mSql.Close();
                 }
             }
-            catch
-            {
-            }
             finally
             {
                 mSql.Close();
